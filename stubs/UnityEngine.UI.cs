@@ -1,0 +1,6 @@
+// Stands in for Unity's UI.
+namespace UnityEngine.UI;
+
+public class Text {
+    public string text;
+}
