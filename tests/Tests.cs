@@ -13,4 +13,27 @@ public class Tests {
         loader.loadLevel();
         Assert.Equal(1, Application.loadedLevel);
     }
+
+    [Theory]
+    [InlineData(2, "FAILURE")]
+    [InlineData(3, "GOOD")]
+    [InlineData(9, "SUPER HIT")]
+    [InlineData(14, "GOOD")]
+    [InlineData(20, "FAILURE")]
+    public void PressIsJudgedByItsWindowOfTheBeat(int frame, string state) {
+        BPM bpm = Program.Game();
+        for (int i = 1; i <= frame; i++) MonoBehaviour.Frame(i == frame ? KeyCode.A : null);
+        Assert.Equal(state, bpm.stateText.text);
+    }
+
+    [Fact]
+    public void SongLoopsAndEndsTheBeatAfter25Frames() {
+        BPM bpm = Program.Game();
+        AudioSource audio = bpm.GetComponent<AudioSource>();
+        Assert.Equal("3 s", bpm.bpmtext.text);
+        Assert.True(audio.isPlaying && audio.loop);
+        for (int i = 1; i <= 25; i++) MonoBehaviour.Frame(null);
+        Assert.Equal(" --- ", bpm.stateText.text);
+        Assert.Equal(Time.time.ToString(), bpm.logtext.text);
+    }
 }
