@@ -1,16 +1,17 @@
-// Does Unity's part: builds the scenes and runs a frame a line of standard input.
+// Does Unity's part on the console.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
 
 public class Program {
-    public static BPM Game() {
+    public static BPM Game(int songNumber = 2) {
         GameObject song = new GameObject();
         song.AddComponent<AudioSource>().clip = new AudioClip { length = 3f };
         BPM bpm = song.AddComponent<BPM>();
         bpm.bpmtext = new Text();
         bpm.stateText = new Text();
         bpm.logtext = new Text();
+        bpm.songNumber = songNumber;
         bpm.SendMessage("Awake");
         bpm.SendMessage("Start");
         return bpm;

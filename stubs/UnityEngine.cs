@@ -1,4 +1,4 @@
-// Stands in for Unity: only the members that the scripts call.
+// Stands in for Unity.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -32,7 +32,7 @@ public class Component {
         return gameObject.components.Find(c => c is T) as T;
     }
     public void SendMessage(string methodName) {
-        GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+        GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
     }
 }
 

@@ -20,8 +20,9 @@ public class Tests {
     [InlineData(9, "SUPER HIT")]
     [InlineData(14, "GOOD")]
     [InlineData(20, "FAILURE")]
-    public void PressIsJudgedByItsWindowOfTheBeat(int frame, string state) {
-        BPM bpm = Program.Game();
+    [InlineData(20, "SUPER HIT", 1)]
+    public void PressIsJudgedByItsWindowOfTheBeat(int frame, string state, int song = 2) {
+        BPM bpm = Program.Game(song);
         for (int i = 1; i <= frame; i++) MonoBehaviour.Frame(i == frame ? KeyCode.A : null);
         Assert.Equal(state, bpm.stateText.text);
     }

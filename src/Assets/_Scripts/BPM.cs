@@ -11,9 +11,9 @@ public class BPM : MonoBehaviour {
     public Text bpmtext, clicktext, stateText, logtext;
     AudioSource audio;
     AudioClip clip;
-    float bpmAdder;
+    float bpmAdder = 0.11f;
     int tick = 1;
-    float[] bpmValue = new float[5];
+    float[] bpmValue = { 0.30f, 0.90f, 1.5f, 2.1f, 2.7f };
     public int songNumber = 2;
 	// Use this for initialization
 	void Awake () {
@@ -30,6 +30,7 @@ public class BPM : MonoBehaviour {
         switch (n) {
             case 1:
                 bpm = 80;
+                bpmAdder = 0.073f;
                 bpmtext.text = audio.clip.length.ToString() + " s";
                 tick = 60 / bpm;
                 audio.Play();
