@@ -58,7 +58,7 @@ public class BPM : MonoBehaviour {
         audio.Play();
         while (true) {
             float t = 0;
-            for (int i = 0; i < 5; i++) {
+            for (int i = 0; i < finish.Length; i++) {
                 while (t <= finish[i]) {
                     if (Input.GetKeyDown(KeyCode.A)) {
                         if (i == 0) {
